@@ -111,14 +111,14 @@ namespace Sylavex.EngineeringService.LoadDesignSLs
             if (Gammaw == 0)
                 Gammaw = 10;
             double Hsulv = 0;
-            // A dam uses factor 1. Otherwise the grade is shifted by one before the table lookup.
+            // A dam uses factor 1. Otherwise the frequency is looked up by the grade.
             if (FlagDam)
             {
                 Hsulv = 1;
             }
             else
             {
-                Hsulv = pTableSl265_2016.LinearInterPolation(1, BuildingGrade + 1);
+                Hsulv = pTableSl265_2016.LinearInterPolation(1, BuildingGrade);
             }
             //计算浪高
             Hp = wave.WaveHpSL744(Hsulv);
