@@ -37,8 +37,8 @@ namespace Sylavex.EngineeringService.LoadDesignSLs
             get
             {
                 // ForceType picks the rule. 0 returns the single value. 1 returns moment over arm.
-                // 2 returns ForceAValue times DistAB. Any other value is treated as a trapezoid,
-                // e.g. A=2, B=4, DistAB=3 gives 9.
+                // 2 returns half of ForceAValue times DistAB. Any other value is treated as a
+                // trapezoid, e.g. A=2, B=4, DistAB=3 gives 9.
                 if (ForceType == 0)
                     return ForceSingleValue;
                 else if (ForceType == 1)
@@ -50,7 +50,7 @@ namespace Sylavex.EngineeringService.LoadDesignSLs
                     return ForceM / DistOA;
                 }
                 else if (ForceType == 2)
-                    return ForceAValue * DistAB;
+                    return ForceAValue * DistAB / 2;
                 else
                     return (ForceAValue + ForceBValue) / 2 * DistAB;
             }

@@ -24,6 +24,14 @@ namespace Sylavex.EngineeringService.Tests
         }
 
         [Fact]
+        public void TriangularLoadIsHalfThePeakTimesTheLength()
+        {
+            var triangle = new Load { ForceType = 2, ForceAValue = 10, DistAB = 3 };
+            Assert.Equal(15, triangle.F);
+            Assert.Equal(new Load { ForceType = 3, ForceAValue = 10, ForceBValue = 0, DistAB = 3 }.F, triangle.F);
+        }
+
+        [Fact]
         public void DeadWeightForms()
         {
             Assert.Equal(1440, LoadDeadWeight.DeadWeight(24, 2, 3, 10));
