@@ -43,11 +43,9 @@ namespace Sylavex.EngineeringService.LoadDesignSLs
                     return ForceSingleValue;
                 else if (ForceType == 1)
                 {
-                    // Reading F overwrites DistOA when it is 0, which avoids division by zero.
-                    // After one read, DistOA stays 0.1, e.g. ForceM=5 gives F=50.
-                    if (DistOA == 0)
-                        DistOA = 0.1;
-                    return ForceM / DistOA;
+                    // A DistOA of 0 is taken as 0.1, which avoids division by zero, e.g. ForceM=5
+                    // gives F=50. The stored DistOA stays as it is.
+                    return ForceM / (DistOA == 0 ? 0.1 : DistOA);
                 }
                 else if (ForceType == 2)
                     return ForceAValue * DistAB / 2;

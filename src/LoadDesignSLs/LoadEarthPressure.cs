@@ -311,9 +311,9 @@ namespace Sylavex.EngineeringService.LoadDesignSLs
                 Eax = Fa * Math.Cos((Delta + Epsilon) * Math.PI / 180); Eay = Fa * Math.Sin((Delta + Epsilon) * Math.PI / 180);
             }
             // The five parts mirror the Fa terms, but the surcharge and cohesion parts use
-            // HSoilbehind as height, not h1+h2.
-            double EaxA = QLoad * HSoilbehind * Ka, EaxB = 0.5 * Gammas * Math.Pow(h1, 2) * Ka, EaxC = Gammas * h1 * h2 * Ka, EaxD = 0.5 * Gammasp * Math.Pow(h2, 2) * Ka,
-                EaxE = 2 * Cohesion * Cohesion / Gammas - 2 * Cohesion * HSoilbehind * Math.Sqrt(Ka);
+            // HSoilbehind as height, not h1+h2. Method 0 has no such parts: its Ka holds them.
+            double EaxA = EarthPressureMethod == 0 ? 0 : QLoad * HSoilbehind * Ka, EaxB = 0.5 * Gammas * Math.Pow(h1, 2) * Ka, EaxC = Gammas * h1 * h2 * Ka, EaxD = 0.5 * Gammasp * Math.Pow(h2, 2) * Ka,
+                EaxE = EarthPressureMethod == 0 ? 0 : 2 * Cohesion * Cohesion / Gammas - 2 * Cohesion * HSoilbehind * Math.Sqrt(Ka);
             // Heights of each part's resultant above the base, e.g. a triangle over h1 acts at
             // h2+h1/3.
             double LxA = HSoilbehind / 2, LxB = h2 + h1 / 3, LxC = h2 / 2, LxD = h2 / 3,

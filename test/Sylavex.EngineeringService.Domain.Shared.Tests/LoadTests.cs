@@ -13,7 +13,7 @@ namespace Sylavex.EngineeringService.Tests
             Assert.Equal(4, new Load { ForceType = 1, ForceM = 12, DistOA = 3 }.F);
             var moment = new Load { ForceType = 1, ForceM = 5, Lx = 2, Ly = 1, Angle = 30 };
             Assert.Equal(50, moment.F, 9);
-            Assert.Equal(0.1, moment.DistOA);
+            Assert.Equal(0, moment.DistOA);
             Assert.Equal(5, moment.M);
 
             var trapezoid = new Load { ForceType = 3, ForceAValue = 2, ForceBValue = 4, DistAB = 3, Angle = 30, Lx = 2, Ly = 1 };
