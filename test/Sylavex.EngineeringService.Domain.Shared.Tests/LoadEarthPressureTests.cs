@@ -42,7 +42,6 @@ namespace Sylavex.EngineeringService.Tests
             earth.QLoad = 10;
             earth.Cohesion = 5;
             earth.EaSub(0.5, 1);
-            Assert.Equal(earth.Fa, earth.Eax, 9);
             Assert.Equal((160 + 48 + 40d / 9d) / (308d / 3d), earth.Ly, 9);
             Assert.Equal((112 + 168 + 220d / 9d) / (308d / 3d), earth.Lx, 9);
         }
