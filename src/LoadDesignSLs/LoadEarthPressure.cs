@@ -200,12 +200,12 @@ namespace Sylavex.EngineeringService.LoadDesignSLs
             // The surcharge factor divides by gammas·dmH, so a zero unit weight or zero height
             // gives an infinite or NaN result.
             double zw = 1 + 2 * qLoad / (gammas * dmH) * Math.Cos(epsilonRadian) * Math.Cos(betaRadian) / Math.Cos(epsilonRadian - betaRadian);
-            double cKyx/*cK*/= 2 * cohesion / (gammas * dmH);
+            double cK = 2 * cohesion / (gammas * dmH);
             double kaA = Math.Cos(epsilonRadian - betaRadian) / (Math.Pow(Math.Cos(epsilonRadian), 2) * Math.Pow(Math.Cos(epsilonRadian - betaRadian + phiRadian + sigma), 2));
             double kaB1 = (Math.Cos(epsilonRadian - betaRadian) * Math.Cos(epsilonRadian + sigma) + Math.Sin(phiRadian + sigma) * Math.Sin(phiRadian - betaRadian)) * zw;
-            double kaB2 = 2 * cKyx * Math.Cos(epsilonRadian) * Math.Cos(phiRadian) * Math.Sin(epsilonRadian - betaRadian + phiRadian + sigma);
-            double kaB3 = zw * Math.Cos(epsilonRadian - betaRadian) * Math.Sin(phiRadian - betaRadian) + cKyx * Math.Cos(epsilonRadian) * Math.Cos(phiRadian);
-            double kaB4 = zw * Math.Cos(epsilonRadian + sigma) * Math.Sin(phiRadian + sigma) + cKyx * Math.Cos(epsilonRadian) * Math.Cos(phiRadian);
+            double kaB2 = 2 * cK * Math.Cos(epsilonRadian) * Math.Cos(phiRadian) * Math.Sin(epsilonRadian - betaRadian + phiRadian + sigma);
+            double kaB3 = zw * Math.Cos(epsilonRadian - betaRadian) * Math.Sin(phiRadian - betaRadian) + cK * Math.Cos(epsilonRadian) * Math.Cos(phiRadian);
+            double kaB4 = zw * Math.Cos(epsilonRadian + sigma) * Math.Sin(phiRadian + sigma) + cK * Math.Cos(epsilonRadian) * Math.Cos(phiRadian);
             // A negative product under the square root makes Ka NaN.
             double kaB5 = -2 * Math.Sqrt(kaB3 * kaB4);
             double result = kaA * (kaB1 + kaB2 + kaB5);
