@@ -208,8 +208,7 @@ namespace Sylavex.EngineeringService.LoadDesignSLs
             double kaB4 = zw * Math.Cos(epsilonRadian + sigma) * Math.Sin(phiRadian + sigma) + cK * Math.Cos(epsilonRadian) * Math.Cos(phiRadian);
             // A negative product under the square root makes Ka NaN.
             double kaB5 = -2 * Math.Sqrt(kaB3 * kaB4);
-            double result = kaA * (kaB1 + kaB2 + kaB5);
-            return result;
+            return kaA * (kaB1 + kaB2 + kaB5);
         }
         public double KaSpecLoad
         {
@@ -332,7 +331,6 @@ namespace Sylavex.EngineeringService.LoadDesignSLs
             double LyC = x0 + h1 * m0 + h2 * m0 * 1 / 2;
             double LyD = x0 + h1 * m0 + h2 * m0 * 2 / 3;
             double LyE = x0 + (h1 + h2) * m0 * 1 / 2;
-            EaxSum = EaxA + EaxB + EaxC + EaxD + EaxE;
             double yxsum = EaxA * LyA + EaxB * LyB + EaxC * LyC + EaxD * LyD + EaxE * LyE;
             if (EaxSum == 0)
                 Lx = 0;

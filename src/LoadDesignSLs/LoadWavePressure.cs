@@ -96,7 +96,6 @@ namespace Sylavex.EngineeringService.LoadDesignSLs
         public double Ly { get; set; }
         public void PwSub()
         {
-            Point point = new Point();
             List<Point> pointList = new List<Point>();
             Wave wave = new Wave();
             wave.Wavebt = this.Beta;
@@ -141,30 +140,21 @@ namespace Sylavex.EngineeringService.LoadDesignSLs
                         // Each list outlines the pressure diagram, with pressure as negative x and
                         // height as y, closed by repeating the first point. Its centroid Y becomes
                         // Ly.
-                        point = new Point(0, H, 0);
-                        pointList.Add(point);
-                        point = new Point(0, H + Hz + Hp, 0);
-                        pointList.Add(point);
-                        point = new Point(-Lm / 2d, H - Lm / 2d, 0);
-                        pointList.Add(point);
-                        point = new Point(0, H, 0);
-                        pointList.Add(point);
+                        pointList.Add(new Point(0, H, 0));
+                        pointList.Add(new Point(0, H + Hz + Hp, 0));
+                        pointList.Add(new Point(-Lm / 2d, H - Lm / 2d, 0));
+                        pointList.Add(new Point(0, H, 0));
                     }
                     else
                     {
                         // Equals Hp / cosh(2πH/Lm), the pressure reduction at the base.
                         this.Pf = Hp * 2 / (Math.Pow(Math.E, 2 * Math.PI * H / Lm) + Math.Pow(Math.E, -2 * Math.PI * H / Lm));
                         Pw = 0.5 * Gammaw * ((Hp + Hz) * (H + Pf) + H * Pf);
-                        point = new Point();
-                        pointList.Add(point);
-                        point = new Point(0, H + Hz + Hp, 0);
-                        pointList.Add(point);
-                        point = new Point(-(Hz + Hp) * (H + Pf) / (H + Hz + Hp), H, 0);
-                        pointList.Add(point);
-                        point = new Point(-Pf, 0, 0);
-                        pointList.Add(point);
-                        point = new Point();
-                        pointList.Add(point);
+                        pointList.Add(new Point());
+                        pointList.Add(new Point(0, H + Hz + Hp, 0));
+                        pointList.Add(new Point(-(Hz + Hp) * (H + Pf) / (H + Hz + Hp), H, 0));
+                        pointList.Add(new Point(-Pf, 0, 0));
+                        pointList.Add(new Point());
                     }
                 }
                 else
@@ -179,18 +169,12 @@ namespace Sylavex.EngineeringService.LoadDesignSLs
                     Ki = KiTableSL744_2016.LinearInterPolation(-1, BottomSlope);
                     P0 = Ki * Gammaw * Hp;
                     Pw = 0.5 * P0 * ((1.5 - 0.5 * Lambda) * Hp + (0.7 + Lambda) * H);
-                    point = new Point();
-                    pointList.Add(point);
-                    point = new Point(0, H + Hp, 0);
-                    pointList.Add(point);
-                    point = new Point(-P0, H, 0);
-                    pointList.Add(point);
-                    point = new Point(-0.7 * P0, H - 0.5 * Hp, 0);
-                    pointList.Add(point);
-                    point = new Point(-Lambda * P0, 0, 0);
-                    pointList.Add(point);
-                    point = new Point();
-                    pointList.Add(point);
+                    pointList.Add(new Point());
+                    pointList.Add(new Point(0, H + Hp, 0));
+                    pointList.Add(new Point(-P0, H, 0));
+                    pointList.Add(new Point(-0.7 * P0, H - 0.5 * Hp, 0));
+                    pointList.Add(new Point(-Lambda * P0, 0, 0));
+                    pointList.Add(new Point());
                 }
                 double part = 0;
                 Ly = SylavexClassLibrary.GetAreaBaryCenterFromPoints(pointList, ref part).Y;

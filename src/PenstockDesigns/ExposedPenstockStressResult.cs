@@ -28,8 +28,7 @@ namespace Sylavex.EngineeringService.PenstockDesigns
         {
             get
             {
-                string name = "";
-                name = name + Part + "θ=" + Theta.ToString("F0") + "°";
+                string name = Part + "θ=" + Theta.ToString("F0") + "°";
                 // "F0" rounds both 89.999999 and 90.000001 to "90". These exact matches add "-" or
                 // "+" so the sides just below and just above 90° stay distinct, e.g. "θ=90°-". Any
                 // other near-90 value gets no suffix.
