@@ -75,7 +75,7 @@ namespace Sylavex.EngineeringService.LoadDesignSLs
         /// </summary>
         public double Deltar { get; set; }
         /// <summary>
-        /// Not read by any member shown here.
+        /// Not read by any member of this class.
         /// </summary>
         public double Theta { get; set; }
         /// <summary>

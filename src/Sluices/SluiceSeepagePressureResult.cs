@@ -1,7 +1,7 @@
 namespace Sylavex.EngineeringService.Sluices
 {
     /// <summary>
-    /// 水闲渗流压力计算结果
+    /// 水闸渗流压力计算结果
     /// </summary>
     public class SluiceSeepagePressureResult
     {
@@ -44,7 +44,7 @@ namespace Sylavex.EngineeringService.Sluices
         /// </summary>
         public double Hip { get; set; }
         /// <summary>
-        /// 水闲基础底板的最大渗透深度（m）
+        /// 水闸基础底板的最大渗透深度（m）
         /// </summary>
         public double Y { get; set; }
         /// <summary>
